@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System;
+using Boo.Lang;
+
+[Serializable]
+public class back1 : MonoBehaviour
+{
+	public back1()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool e = true;
+		// GetKeyUp is true only on the frame the key is released, so one load per press.
+		if (Input.GetKeyUp(KeyCode.Escape) == e) Application.LoadLevel("2menuSelectareDif");
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
