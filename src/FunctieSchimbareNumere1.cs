@@ -7,11 +7,7 @@ public class FunctieSchimbareNumere1 : MonoBehaviour {
 
 	public Text rG ;
 	
-	/// <summary>
-	/// Lowercase name, so Unity does not call this every frame on its own; Escape works only if
-	/// something else calls it.
-	/// </summary>
-	public virtual void  update (){
+	public virtual void  Update (){
 		var keycode = true ;
 		if (Input.GetKeyUp (KeyCode.Escape) == keycode) {
 			Application.LoadLevel ("2menuSelectareDif");

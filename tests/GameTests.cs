@@ -79,6 +79,7 @@ public class GameTests
 	[Theory]
 	[InlineData ("back")]
 	[InlineData ("back1")]
+	[InlineData ("FunctieSchimbareNumere1")]
 	public void EscapeReleasedGoesBackToDifficultySelection (string script)
 	{
 		Assert.Equal ("level bronze4\nlevel 2menuSelectareDif\n", Play ("add " + script, "level bronze4", "touch 1 1", "key Escape"));
