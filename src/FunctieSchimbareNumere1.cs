@@ -8,8 +8,7 @@ public class FunctieSchimbareNumere1 : MonoBehaviour {
 	public Text rG ;
 	
 	public virtual void  Update (){
-		var keycode = true ;
-		if (Input.GetKeyUp (KeyCode.Escape) == keycode) {
+		if (Input.GetKeyUp (KeyCode.Escape)) {
 			Application.LoadLevel ("2menuSelectareDif");
 		}
 	}

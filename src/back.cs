@@ -10,8 +10,7 @@ public class back : MonoBehaviour {
 	/// Escape is checked on key release, so holding the key triggers only once.
 	/// </summary>
 	public virtual void  Update (){
-		var keycode = true ;
-		if (Input.GetKeyUp (KeyCode.Escape) == keycode) {
+		if (Input.GetKeyUp (KeyCode.Escape)) {
 			Application.LoadLevel ("2menuSelectareDif");
 		}
 	}

@@ -16,9 +16,8 @@ public class back1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool e = true;
 		// GetKeyUp is true only on the frame the key is released, so one load per press.
-		if (Input.GetKeyUp(KeyCode.Escape) == e) Application.LoadLevel("2menuSelectareDif");
+		if (Input.GetKeyUp(KeyCode.Escape)) Application.LoadLevel("2menuSelectareDif");
 	}
 
 	public virtual void Main()

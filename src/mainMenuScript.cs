@@ -22,24 +22,21 @@ public class mainMenuScript : MonoBehaviour
 	}
 
 	public virtual void  Start (){
-		var keycode = true ;
 		// Music starts only when ses is true at start, so ses set false in the inspector begins
 		// muted.
-		if (ses == keycode) {
+		if (ses) {
 			soundStyle.normal.background = (Texture2D)sound ;
 			gameObject.GetComponent<AudioSource>().Play () ;
 		}
 	}
 
 	public virtual void  Update (){
-		var keycode = true ;
-		if (Input.GetKeyUp (KeyCode.Escape) == keycode) {
+		if (Input.GetKeyUp (KeyCode.Escape)) {
 			Application.Quit () ;
 		}
 	}
 
 	public virtual void  OnGUI (){
-		var keycode = true ;
 		// Scales the 480x320 layout to the screen; on 960x640, for example, every rect is doubled
 		// in both axes.
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.width / 480.0f, Screen.height / 320.0f, 1)) ;
@@ -52,7 +49,7 @@ public class mainMenuScript : MonoBehaviour
 
 		// When unmuting, only this object's AudioSource restarts; other stopped sources stay
 		// silent.
-		if (GUI.Button (new Rect ((310), (210), (140), (80)), "", soundStyle)) if (ses == keycode) {
+		if (GUI.Button (new Rect ((310), (210), (140), (80)), "", soundStyle)) if (ses) {
 			ses = false ;
 			soundStyle.normal.background = (Texture2D)soundmute ;
 			var sa = 0 ;
@@ -70,7 +67,7 @@ public class mainMenuScript : MonoBehaviour
 		
 		if (GUI.Button (new Rect ((150), (230), (140), (80)), "", rate)) {
 			// Click sound plays only when sound is on; the start button plays it regardless.
-			if (ses == keycode) {
+			if (ses) {
 				gameObject.GetComponent<AudioSource>().PlayOneShot(button) ;
 			}
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.carclimbracing") ;
