@@ -18,7 +18,7 @@ public class mainMenuScript : MonoBehaviour
 	public virtual void  Awake (){
 		// Collects only AudioSources present at Awake; ones created later are not stopped by the
 		// mute button.
-		allAudioSources = (FindObjectsOfType(typeof(AudioSource))as AudioSource[]) ;
+		allAudioSources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[] ;
 	}
 
 	public virtual void  Start (){
@@ -40,16 +40,16 @@ public class mainMenuScript : MonoBehaviour
 		// Scales the 480x320 layout to the screen; on 960x640, for example, every rect is doubled
 		// in both axes.
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.width / 480.0f, Screen.height / 320.0f, 1)) ;
-		GUI.Box (new Rect ((10), (100), (200), (200)), "", car) ;
-		GUI.Box (new Rect ((100), (15), (300), (100)), "", hillclimbrace) ;
-		if (GUI.Button (new Rect ((210), (130), (140), (80)), "", start)) {   
+		GUI.Box (new Rect (10, 100, 200, 200), "", car) ;
+		GUI.Box (new Rect (100, 15, 300, 100), "", hillclimbrace) ;
+		if (GUI.Button (new Rect (210, 130, 140, 80), "", start)) {   
 			gameObject.GetComponent<AudioSource>().PlayOneShot(button) ;
 			Application.LoadLevel ("levelMenu") ;
 		}
 
 		// When unmuting, only this object's AudioSource restarts; other stopped sources stay
 		// silent.
-		if (GUI.Button (new Rect ((310), (210), (140), (80)), "", soundStyle)) if (ses) {
+		if (GUI.Button (new Rect (310, 210, 140, 80), "", soundStyle)) if (ses) {
 			ses = false ;
 			soundStyle.normal.background = (Texture2D)soundmute ;
 			var sa = 0 ;
@@ -65,7 +65,7 @@ public class mainMenuScript : MonoBehaviour
 			ses = true ;
 		}
 		
-		if (GUI.Button (new Rect ((150), (230), (140), (80)), "", rate)) {
+		if (GUI.Button (new Rect (150, 230, 140, 80), "", rate)) {
 			// Click sound plays only when sound is on; the start button plays it regardless.
 			if (ses) {
 				gameObject.GetComponent<AudioSource>().PlayOneShot(button) ;
