@@ -52,11 +52,8 @@ public class mainMenuScript : MonoBehaviour
 		if (GUI.Button (new Rect (310, 210, 140, 80), "", soundStyle)) if (ses) {
 			ses = false ;
 			soundStyle.normal.background = (Texture2D)soundmute ;
-			var sa = 0 ;
-			var saa = allAudioSources ;
-			foreach (var sd in saa) {
-				sa++;
-				sd.Stop() ;
+			foreach (var audioSource in allAudioSources) {
+				audioSource.Stop() ;
 			}
 		}
 		else {
