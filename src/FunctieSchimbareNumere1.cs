@@ -78,10 +78,10 @@ public class FunctieSchimbareNumere1 : MonoBehaviour {
 	public virtual void raspunsGresit ()
 	{
 		rG.text = "  Try\n\ragain!";
-		StartCoroutine (abc());
+		StartCoroutine (clearMessage());
 	}
 
-	public virtual IEnumerator abc ()
+	public virtual IEnumerator clearMessage ()
 	{
 
 		// The message stays visible one second of scaled time, so it waits longer if timeScale is
