@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Boo.Lang;
 
 [Serializable]
 public class back1 : MonoBehaviour
